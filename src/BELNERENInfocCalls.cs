@@ -322,12 +322,7 @@ internal static class BELNERENInfocCalls
 		long infocFirstInstallTime = (long)GameDataManager.PlayerPrefsGetInt("InfocFirstInstallTime", 0);
 		if(infocFirstInstallTime == 0)
 		{
-			// Ticks is a long count of 100 ns steps, far beyond int, so the cast below keeps only
-			// the low 32 bits and the saved value can be negative or any number; it is also what
-			// gets sent on this first call, while later calls send the truncated saved value.
-			infocFirstInstallTime = DateTime.Now.Ticks;
-			// If the truncated value happens to be 0, the next call treats the install time as
-			// unset and writes it again.
+			infocFirstInstallTime = getUnixTimestamp();
 			GameDataManager.PlayerPrefsSetInt("InfocFirstInstallTime", (int)infocFirstInstallTime);
 		}
 		

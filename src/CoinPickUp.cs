@@ -32,8 +32,8 @@ public class CoinPickUp : MonoBehaviour
 		trans = transform;
 		glowRend.sortingOrder = 1;
 		glowTrans = glowRend.transform;
-		s0 = new Vector3(1f,1f,1f);
-		s1 = new Vector3(1.5f,1.5f,1.5f);
+		s0 = new Vector3(1.5f,1.5f,1.5f);
+		s1 = new Vector3(1f,1f,1f);
 		gameObject.SetActive(false);
 	}
 
