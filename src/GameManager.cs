@@ -27,9 +27,15 @@ public class GameManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The play button: starts the level on the game board.
+	/// The play button: a fresh start of the level, so no continue is counted.
 	/// </summary>
 	public void StartLevel()
+	{
+		continueGame = false;
+		BeginLevel();
+	}
+
+	void BeginLevel()
 	{
 		levelWin = false;
 		BoardManager.Instance.SwitchBoard(BoardManager.Board.game);
@@ -46,7 +52,7 @@ public class GameManager : MonoBehaviour
 	{
 		EnergyManager.Instance.CurrentEnergy--;
 		continueGame = true;
-		StartLevel();
+		BeginLevel();
 	}
 
 	/// <summary>

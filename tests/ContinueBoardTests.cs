@@ -49,8 +49,8 @@ public class ContinueBoardTests
 			Assert.Equal(!video, board.okButtonObj.activeSelf);
 			GameManager.Instance.GameContinueCurrentLevel();
 		}
-		scene.Fail(12, 60f);
-		board.BackButton();
+		// A fall before the checkpoint ends the attempt; play starts a fresh one.
+		scene.Fail(5, 60f);
 		GameManager.Instance.StartLevel();
 		scene.Fail(12, 60f);
 		Assert.True(board.okButtonObj.activeSelf);
