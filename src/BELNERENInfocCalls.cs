@@ -294,7 +294,7 @@ internal static class BELNERENInfocCalls
 		double second = span.TotalSeconds;
 		Dictionary<string, string> dic = new Dictionary<string, string>();
 		dic.Add("uptime", getUnixTimestamp().ToString());
-		dic.Add("survival_time", second.ToString());
+		dic.Add("survival_time", second.ToString(System.Globalization.CultureInfo.InvariantCulture));
 		dic.Add("type1", GameShowMode.close.ToString());
 		dic.Add("firstplay", newUserFlag.ToString());
 		BELNERENProvider.SendEvent(DANCINGBALL_GAMES_GAMESHOW,dic);

@@ -210,8 +210,12 @@ public class ContinueFromCheckpointController : MonoBehaviour
 	public void VideoWatchFailOrCancel()
 	{
 		blockInput = false;
-		// After a failed or cancelled video the countdown restarts from an empty clock.
-		StartCoroutine("Timer");
+		// After a failed or cancelled video the countdown restarts from an empty clock, unless it is
+		// turned off.
+		if(ParametersFromConfig.GAME_CONTINUE_FROM_CHECKPOINT_BOARD_TIME_IN_SEC > 0)
+		{
+			StartCoroutine("Timer");
+		}
 	}
 
 	public void HideBoardAndContinueGame()

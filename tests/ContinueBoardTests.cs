@@ -97,6 +97,16 @@ public class ContinueBoardTests
 		scene.Wait(6f);
 		Assert.Equal(0f, board.clockFill.fillAmount);
 		Assert.Equal(BoardManager.Board.continueFromCheckpoint, CurrentBoard);
+
+		// Nor after a cancelled video.
+		GameManager.Instance.GameContinueCurrentLevel();
+		scene.Fail(12, 60f);
+		board.ShowVideoButton();
+		scene.Wait(0.6f);
+		RewardedVideoAds.Close(false);
+		scene.Wait(1f);
+		Assert.Equal(0f, board.clockFill.fillAmount);
+		Assert.Equal(BoardManager.Board.continueFromCheckpoint, CurrentBoard);
 	}
 
 	[Fact]
