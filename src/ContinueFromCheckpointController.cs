@@ -223,7 +223,7 @@ public class ContinueFromCheckpointController : MonoBehaviour
 		// The back button is blocked until play resumes, either right away or at the end of
 		// HideAnim.
 		BoardManager.Instance.blockBackButton = true;
-		BoardManager.Instance.boards[19].HideControls();
+		BoardManager.Instance.boards[(int)BoardManager.Board.continueFromCheckpoint].HideControls();
 		// The crown drain plays only when crowns are on screen and this is not a return from the
 		// energy panel.
 		if(!restartLeveAfterEnergyPanelClose && loseCrownsTxtObj.activeSelf)
