@@ -319,7 +319,7 @@ internal static class BELNERENInfocCalls
 	public static void DancingBallPublic() 
 	{
 		//记录初次安装时间
-		long infocFirstInstallTime = (long)GameDataManager.PlayerPrefsGetInt("InfocFirstInstallTime", 0);
+		long infocFirstInstallTime = GameDataManager.PlayerPrefsGetInt("InfocFirstInstallTime", 0);
 		if(infocFirstInstallTime == 0)
 		{
 			infocFirstInstallTime = getUnixTimestamp();
@@ -470,8 +470,8 @@ internal static class BELNERENInfocCalls
 		dic.Add("player_level", player_level.ToString());
 		dic.Add("ball_name",    ball_name);
 		dic.Add("hat_name",     hat_name);
-		dic.Add("ball_number",  (ball_number).ToString());
-		dic.Add("hat_number",   (hat_number).ToString());
+		dic.Add("ball_number",  ball_number.ToString());
+		dic.Add("hat_number",   hat_number.ToString());
 		
 		BELNERENProvider.SendEvent(DANCINGBALL_GAMES_SKINS, dic);
 		
